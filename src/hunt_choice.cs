@@ -547,12 +547,9 @@ public class hunt_choice : MonoBehaviour {
 	/// <summary>
 	/// Sets the small inverted activity indicator style, then starts the indicator.
 	/// </summary>
-	IEnumerator Load()
+	void Load()
 	{		
 		Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.InversedSmall);
 		Handheld.StartActivityIndicator();
-		
-		yield return new WaitForSeconds(0);
-		
 	}
 }

@@ -60,12 +60,12 @@ public class HuntChoiceTests
 	}
 
 	[Fact]
-	public void AnOpenStageLoadsALockedOneDoesNothing()
+	public void AnOpenStageStartsTheIndicatorAndLoadsALockedOneDoesNothing()
 	{
 		PlayerPrefs.SetInt("Stag2", 1);
 		PlayerPrefs.SetInt("Stag4", 1);
 		Open(3);
-		Assert.Contains("load level 13", Tap(Stage2));
+		Assert.Equal(new[] { "activity indicator started, style InversedSmall", "load level 13" }, Tap(Stage2));
 		Open(3);
 		Assert.Contains("load level 15", Tap(Stage4));
 

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's services that the scripts call (Application, PlayerPrefs, Time,
-// Random, Handheld, AudioSource, AudioClip, WaitForSeconds). Each stores or records what it is
-// asked; the host in example/ loads the level and shows the rest. Nothing is played here.
+// Random, Handheld, AudioSource and AudioClip). Each stores or records what it is asked; the host
+// in example/ loads the level and shows the rest. Nothing is played here.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -103,13 +103,6 @@ namespace UnityEngine
 		public void PlayDelayed(float delay)
 		{
 			played = (clip, delay);
-		}
-	}
-
-	public class WaitForSeconds
-	{
-		public WaitForSeconds(float seconds)
-		{
 		}
 	}
 }
