@@ -26,7 +26,7 @@ public class Host
 		Application.loadedLevel = level;
 		if (level < 2 || level > 7)
 			return;
-		var choice = Add("hunt_choice").AddComponent<hunt_choice>();
+		var choice = Add().AddComponent<hunt_choice>();
 		choice.back = new Texture { name = "back" };
 		choice.next = new Texture { name = "next" };
 		choice.choice = new Texture { name = "choice" };
@@ -37,7 +37,7 @@ public class Host
 
 	public timerClass AddTimer(float seconds)
 	{
-		var timer = Add("timer").AddComponent<timerClass>();
+		var timer = Add().AddComponent<timerClass>();
 		timer.timer = seconds;
 		timer.guiskin = Skin();
 		timer.tictic = new AudioClip { name = "tictic" };
@@ -84,9 +84,9 @@ public class Host
 		return asked;
 	}
 
-	GameObject Add(string name)
+	GameObject Add()
 	{
-		var o = new GameObject(name);
+		var o = new GameObject();
 		scene.Add(o);
 		return o;
 	}

@@ -23,14 +23,7 @@ namespace UnityEngine
 
 	public class GameObject
 	{
-		public string name;
-
 		readonly List<Component> components = new List<Component>();
-
-		public GameObject(string name)
-		{
-			this.name = name;
-		}
 
 		public T AddComponent<T>() where T : Component
 		{
