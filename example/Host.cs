@@ -40,7 +40,7 @@ public class Host
 		var timer = Add().AddComponent<timerClass>();
 		timer.timer = seconds;
 		timer.guiskin = Skin();
-		timer.tictic = new AudioClip { name = "tictic" };
+		timer.tictic = new AudioClip { name = "tictic", length = 1 };
 		timer.gameObject.SendMessage("Start");
 		return timer;
 	}
@@ -52,6 +52,7 @@ public class Host
 	public List<string> Frame(float dt, (float x, float y)? tap)
 	{
 		Time.deltaTime = dt;
+		Time.time += dt;
 		GUI.tap = tap;
 		GUI.drawn.Clear();
 		Handheld.activityIndicatorStarted = false;

@@ -48,7 +48,8 @@ public class timerClass : MonoBehaviour
 		
 
 	
-		if(myTimer >= 0)
+		// A new tick starts only once the last one has played out.
+		if(myTimer >= 0 && !GetComponent<AudioSource>().isPlaying)
 
 		{
 			float del = Random.Range(minDelay, maxDelay);
@@ -57,7 +58,7 @@ public class timerClass : MonoBehaviour
 		}
 		
 		// Clamping keeps the display at 00:00. At exactly zero the tick branch above also runs
-		// once more.
+		// once more, if the last tick has played out.
 		if(myTimer <= 0)
 		{
 			isGameOver = true;

@@ -12,6 +12,11 @@ public class TimerTests
 		var asked = host.Frame(0.5f, null);
 		Assert.Contains(GUI.drawn, d => d.text == "02:04");
 		Assert.Matches(@"^sound tictic, delay 0\.0(8\d|90)$", Assert.Single(asked));
+
+		// The one-second tick plays out before the next starts.
+		Assert.Empty(host.Frame(0.5f, null));
+		Assert.Empty(host.Frame(0.5f, null));
+		Assert.Single(host.Frame(0.5f, null));
 	}
 
 	[Fact]

@@ -49,6 +49,11 @@ namespace UnityEngine
 		/// Seconds the frame takes; the host sets it.
 		/// </summary>
 		public static float deltaTime;
+
+		/// <summary>
+		/// Seconds since the start; the host adds each frame's deltaTime.
+		/// </summary>
+		public static float time;
 	}
 
 	public static class Random
@@ -89,6 +94,7 @@ namespace UnityEngine
 	public class AudioClip
 	{
 		public string name;
+		public float length;
 	}
 
 	public class AudioSource : Component
@@ -100,9 +106,17 @@ namespace UnityEngine
 		/// </summary>
 		public (AudioClip clip, float delay)? played;
 
+		float end;
+
+		/// <summary>
+		/// True from PlayDelayed until its delay and the clip's length have passed.
+		/// </summary>
+		public bool isPlaying => Time.time < end;
+
 		public void PlayDelayed(float delay)
 		{
 			played = (clip, delay);
+			end = Time.time + delay + clip.length;
 		}
 	}
 }
