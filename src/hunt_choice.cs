@@ -96,7 +96,7 @@ public class hunt_choice : MonoBehaviour {
 		
 		hipo2 = PlayerPrefs.GetInt("Hippo2");
 		hipo3 = PlayerPrefs.GetInt("Hippo3");
-		hipo4 = PlayerPrefs.GetInt("Hippo4");;
+		hipo4 = PlayerPrefs.GetInt("Hippo4");
 	}
 	
 	// Update is called once per frame
