@@ -52,9 +52,8 @@ public class timerClass : MonoBehaviour
 		if(myTimer >= 0 && !GetComponent<AudioSource>().isPlaying)
 
 		{
-			float del = Random.Range(minDelay, maxDelay);
 			GetComponent<AudioSource>().clip = tictic;
-			GetComponent<AudioSource>().PlayDelayed(del);
+			GetComponent<AudioSource>().PlayDelayed(Random.Range(minDelay, maxDelay));
 		}
 		
 		// Clamping keeps the display at 00:00. At exactly zero the tick branch above also runs
